@@ -7,7 +7,6 @@ using Byte.ORM;
 #if NETCOREAPP3_0 || NETCOREAPP3_1 || NET5_0_OR_GREATER
 using Byte.ORM.Data;
 #else
-using Byte.ORM.Server;
 #endif
 using System.Globalization;
 using System.Xml.Linq;

@@ -27,7 +27,7 @@ namespace Byte.CommonResources
 			/// </summary>
 			/// <param name="name">The culture name, ie: "el-GR" or "en-US"</param>
 			/// <returns></returns>
-			public static CultureInfo GetCultureSafe(string name, bool allowInvariant = false)
+			public static CultureInfo GetCultureSafe(this string name, bool allowInvariant = false)
 			{
 				// Without allowInvariant, the invariant name is passed on like any other and
 				// yields a culture only if lookup accepts it.

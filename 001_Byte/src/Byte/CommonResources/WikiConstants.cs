@@ -1,4 +1,4 @@
-using Byte.ORM.Sys.Constants;
+using static Byte.ORM.Sys.Constants;
 using System.Globalization;
 
 namespace Byte.CommonResources

@@ -1,6 +1,6 @@
-using RenviTec.CommonResources;
+using Byte.CommonResources;
 
-namespace RenviTec.Управление.Система
+namespace Byte.ORM.Sys
 {
 	/// <summary>
 	/// Класс с общими константами для приложений системы управления.
@@ -11,6 +11,10 @@ namespace RenviTec.Управление.Система
 		/// Код категории продукта.
 		/// </summary>
 		public static string ProductCode = null;
+		/// <summary>
+		/// Путь в реестре, где хранятся настройки и языки.
+		/// </summary>
+		public const string RegSettingsPath = @"Software\MineNia\";
         /// <summary>
         /// Задается в ApplicationName setter 
         /// </summary>
@@ -32,5 +36,16 @@ namespace RenviTec.Управление.Система
                 appName = value;
             }
         }
+
+		/// <summary>
+		/// Сведения о поставщике продукта: код продукта и адрес справочной вики.
+		/// </summary>
+		public static class Vendor
+		{
+			public const string VendorProductCode = ProductCodes.BusinessStudioSTU;
+			public static string VendorWikiSite => Res_CommonResources.ResourceManager.GetString("WikiSite");
+			public const string VendorWikiRoot = "wiki";
+			public const string VendorWikiCurrent = "current";
+		}
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using RenviTec.CommonResources;
+using Byte.CommonResources;
 
-namespace RenviTec.Управление.Система
+namespace Byte.ORM.Sys
 {
     /// <summary>
     /// Общие утилиты.
@@ -22,7 +22,7 @@ namespace RenviTec.Управление.Система
             // "DpiAware" value counts as enabled (1), so awareness is turned off only by an
             // explicit non-1 value.
             if (Environment.OSVersion.Version.Major >= 6)
-                using (var key = Languages.GetRegistryHiveForUICulture("BS", true))
+                using (var key = Languages.GetRegistryHiveForUICulture(true))
                     if (key == null || Convert.ToInt32(key.GetValue("DpiAware", 1)) == 1)
                         try
                         {
@@ -37,5 +37,17 @@ namespace RenviTec.Управление.Система
             // The result is false when the OS is older, the setting is off, or the call failed.
             return false;
         }
+
+        /// <summary>
+        /// Имя класса старта серверной сборки модуля, например "CRM" даёт "Byte.ORM.CRM.Server.Start".
+        /// </summary>
+        public static string TypeNameForServerStart(string moduleName) =>
+            CommonConstants.ByteNS + moduleName + CommonConstants.ServerAssemblySuffix + "." + CommonConstants.ФормаСтарта;
+
+        /// <summary>
+        /// Имя класса старта клиентской сборки модуля, например "CRM" даёт "Byte.ORM.CRM.Start".
+        /// </summary>
+        public static string TypeNameForClientStart(string moduleName) =>
+            CommonConstants.ByteNS + moduleName + "." + CommonConstants.ФормаСтарта;
     }
 }

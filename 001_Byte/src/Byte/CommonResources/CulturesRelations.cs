@@ -1,4 +1,4 @@
-namespace RenviTec.CommonResources
+namespace Byte.CommonResources
 {
     /// <summary>
     /// How one culture relates to another; values start at 1, so 0 is no defined member.
