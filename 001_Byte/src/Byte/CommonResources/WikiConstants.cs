@@ -25,6 +25,9 @@ namespace Byte.CommonResources
         case ТипСправки.ЧастыеВопросы:
           result = "faq";
           break;
+        case ТипСправки.Пользователь:
+          result = "user";
+          break;
       }
 
       return result;
@@ -103,7 +106,9 @@ namespace Byte.CommonResources
     {
       Документация,
 
-      ЧастыеВопросы
+      ЧастыеВопросы,
+
+      Пользователь
     }
 
     public enum ВерсияСправки
