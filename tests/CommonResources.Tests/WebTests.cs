@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using Byte.CommonResources;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace CommonResources.Tests
+{
+    public class WebTests
+    {
+        const string PageJson = @"{ ""id"": ""card"", ""caption"": ""Card"", ""ExitCodes"": [ ""name"", ""city"" ],
+  ""Controls"": [ { ""controltype"": ""form"", ""id"": ""main"", ""Controls"": [
+    { ""controltype"": ""dxTextBox"", ""id"": ""name"", ""caption"": ""Name"", ""value"": ""Ann"", ""binding"": ""Person.Name"" },
+    { ""controltype"": ""dxTextBox"", ""id"": ""city"", ""caption"": ""City"", ""value"": ""Moscow"" },
+    { ""controltype"": ""dxDataGrid"", ""id"": ""grid"" },
+    { ""controltype"": ""dxCheckBox"", ""id"": ""flag"" } ] } ] }";
+
+        [Fact]
+        public void PageIsBuiltFromJsonAndSentAsClientJson()
+        {
+            WebPage page = WebPage.CreateWebPage(PageJson, null);
+            page.GetValueFromObject = binding => binding == "Person.Name" ? "Boris" : null;
+            page.SetText("city", "Town");
+
+            JObject client = JObject.FromObject(page.GetJsonControl2());
+            JToken fields = client["items"][0]["items"];
+            Assert.Equal("page", (string)client["controltype"]);
+            Assert.Equal("Boris", (string)fields[0]["value"]);
+            Assert.Equal("Town", (string)fields[1]["caption"]);
+            Assert.Equal(4, ((JArray)fields).Count);
+        }
+
+        [Fact]
+        public void ControlsAreTypedFoundAndTheirExitCodesRead()
+        {
+            var page = (WebPage)WebComponents.DeserializeJson(PageJson);
+            Assert.IsType<WebForm>(page.FindWebControlById("main"));
+            Assert.IsType<WebOdataControl>(page.FindWebControlById("grid"));
+            Assert.Equal(WebComponents.WebcontrolType.dxCheckBox, page.FindWebControlById("flag").ControlType);
+            Assert.Null(page.FindWebControlById("missing"));
+            Assert.Same(page, page.FindWebControlById("city").ParentPage);
+
+            Assert.Equal(new List<string> { "Ann", "Moscow" }, page.GetExitCodesData());
+            page.ApplyDataToControls(new List<string> { "Vera" });
+            Assert.Equal(new List<string> { "Vera", "Moscow" }, page.GetExitCodesData());
+            page.SetValue("city", "Kazan");
+            Assert.Equal("Kazan", page.FindWebControlById("city").Value.ToString());
+        }
+
+        [Fact]
+        public void ContextMenuItemsCarryTheirSvgIcons()
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SVGCache.UserIconFolderName);
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "save.svg"), "<svg>save</svg>");
+
+            var data = new MenuitemJObject("{ \"data\": { \"contextType\": \"Diagram\" } }");
+            var menu = new WebContextMenu();
+            var save = menu.Add(new WebContextMenuButton("save", "Save", data, "SaveObject", icon: "save"));
+            var nothing = menu.Add(new WebContextMenuButton("x", "X", data, (object)42, icon: "missing"));
+            menu.AddClearButton(data);
+            menu.AddClearButton(data);
+
+            Assert.Equal("<svg>save</svg>", save.Icon);
+            Assert.Equal(string.Empty, nothing.Icon);
+            Assert.Equal(4, menu.Controls.Count);
+            JObject json = JObject.FromObject(save.GetJsonControl2());
+            Assert.Equal("ExecuteAction", (string)json["data"]["itemKind"]);
+            Assert.Equal("Diagram", (string)json["data"]["contextType"]);
+            Assert.Equal(WebContextMenuItem.ItemKind.ObjectPropertySet, nothing.data.itemKind);
+            Assert.Equal("42", nothing.data.paramValue);
+
+            Assert.True(SVGCache.GetRawSVG("save.svg", out byte[] svg));
+            File.Delete(Path.Combine(folder, "save.svg"));
+            Assert.True(SVGCache.GetRawSVG("save.svg", out svg));
+            SVGCache.Remove("save.svg");
+            Assert.False(SVGCache.GetRawSVG("save.svg", out svg));
+        }
+
+        [Fact]
+        public void FormTemplateTagsAreLocalized()
+        {
+            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResXResourceManager.STR_ResourcesFolder);
+            File.WriteAllText(Path.Combine(resources, "Forms.resx"), "<root><data name=\"Title\"><value>Title:</value></data><data name=\"Hint\"><value>Hint</value></data></root>");
+            File.WriteAllText(Path.Combine(resources, "Forms.de.resx"), "<root><data name=\"Title\"><value>Titel:</value></data></root>");
+            // The path the library builds, as one name on this file system.
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\..\..\..\HtmlServer\HtmlServerAssets\Forms\") + "Card.json";
+            File.WriteAllText(template, "{\n\"title\": \"{Forms#Title}\",\n\"hint\": \"{Forms#Hint}\",\n\"bad\": \"{Forms#Title#X}\"\n}");
+
+            Languages.CurrentUICulture = CultureInfo.GetCultureInfo("de-DE");
+            try
+            {
+                JObject form = JObject.Parse(WebComponents.LoadCustomTemplateForm("Card"));
+                Assert.Equal("Titel", (string)form["title"]);
+                Assert.Equal("Hint", (string)form["hint"]);
+                Assert.Equal("Error", (string)form["bad"]);
+                Assert.Equal(string.Empty, WebComponents.LoadCustomTemplateForm("NoSuchForm"));
+            }
+            finally
+            {
+                Languages.CurrentUICulture = CultureInfo.GetCultureInfo("en-US");
+            }
+        }
+    }
+}
