@@ -14,16 +14,17 @@ namespace CommonResources.Tests
         [Fact]
         public void InterfaceLanguageIsKeptInTheRegistryElseTakenFromRegionalSettings()
         {
-            Languages.SaveUICultureToRegistry("de-DE");
-            Assert.Equal("de-DE", Languages.GetUICultureFromRegistry(false, out bool saved).Name);
-            Assert.False(saved);
-
-            using (var key = Registry.CurrentUser.OpenSubKey(Constants.RegSettingsPath + "Business Studio 6", true))
-                key.DeleteValue(Languages.STR_ThreadCulture);
+            string path = Constants.RegSettingsPath + "Business Studio 6";
+            object original = Registry.CurrentUser.OpenSubKey(path)?.GetValue(Languages.STR_ThreadCulture);
             string locale = Environment.GetEnvironmentVariable("LC_ALL");
-            Environment.SetEnvironmentVariable("LC_ALL", "ru_RU.UTF-8");
             try
             {
+                Languages.SaveUICultureToRegistry("de-DE");
+                Assert.Equal("de-DE", Languages.GetUICultureFromRegistry(false, out bool saved).Name);
+                Assert.False(saved);
+
+                Registry.CurrentUser.OpenSubKey(path, true).DeleteValue(Languages.STR_ThreadCulture);
+                Environment.SetEnvironmentVariable("LC_ALL", "ru_RU.UTF-8");
                 Assert.Equal("ru-RU", Languages.GetUICultureFromRegistry(true, out saved).Name);
                 Assert.False(saved);
                 Assert.Equal("ru-RU", Languages.GetUICultureFromRegistry(false, out saved).Name);
@@ -34,6 +35,9 @@ namespace CommonResources.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("LC_ALL", locale);
+                using (var key = Registry.CurrentUser.CreateSubKey(path))
+                    if (original == null) key.DeleteValue(Languages.STR_ThreadCulture, false);
+                    else key.SetValue(Languages.STR_ThreadCulture, original);
             }
         }
 
