@@ -11,12 +11,17 @@ if [ -n "$missing" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing > /dev/null
 fi
+# Apache started by root runs as www-data, which must be able to enter the publication.
+if [ -z "${PUBLICATION:-}" ] && [ "$(id -u)" = 0 ] && ! runuser -u www-data -- test -x "$repo"; then
+    publication=/var/tmp/html-publication
+fi
 make -s -C "$repo/stubs/native"
 dotnet build "$repo/002_BSPStarter/HTML-publication.csproj" -nologo -v q
 sh "$repo/stubs/publication/layout.sh" "$publication" "$repo/002_BSPStarter/bin/Debug/net48"
 cd "$publication"
 export LD_LIBRARY_PATH="$repo/stubs/native${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
-# On the given display, or on a new Xvfb one; trayer is the tray that shows the icon.
+# On the given display, or on a new Xvfb one; trayer is the tray that shows the icon, started
+# unless one runs on that display.
 if [ -z "${DISPLAY:-}" ]; then
     number=99
     while [ -e "/tmp/.X11-unix/X$number" ]; do number=$((number + 1)); done
@@ -25,6 +30,9 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=":$number"
     sleep 1
 fi
-pgrep -x trayer > /dev/null || trayer --edge top --align right --widthtype request --height 24 &
+for pid in $(pgrep -x trayer); do
+    grep -qzx "DISPLAY=$DISPLAY" "/proc/$pid/environ" 2> /dev/null && tray=$pid
+done
+[ -n "${tray:-}" ] || trayer --edge top --align right --widthtype request --height 24 &
 echo "HTML-publication on display $DISPLAY"
 mono HTML-publication.exe "$@"
