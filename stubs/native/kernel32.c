@@ -1,24 +1,31 @@
 /*
  * Stand-in for the Windows kernel32.dll, built as libkernel32.so for Mono on Linux.
- * Only the two calls this project makes: GetUserDefaultLocaleName (Languages) and
+ * Only the calls this project makes: GetUserDefaultLocaleName and GetACP (Languages) and
  * WritePrivateProfileString (IniFileConfigurator).
  */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <stdint.h>
+#include <ctype.h>
+
+/* The locale of a category: the first of LC_ALL, the category's variable and LANG that is set. */
+static const char *getLocale(const char *category)
+{
+	const char *vars[] = { "LC_ALL", category, "LANG" };
+	for (int i = 0; i < 3; i++) {
+		const char *value = getenv(vars[i]);
+		if (value && *value)
+			return value;
+	}
+	return NULL;
+}
 
 /* The user's locale from LC_ALL, LC_MESSAGES or LANG: "ru_RU.UTF-8" gives "ru-RU".
    Returns the characters written with the terminating zero, or 0 when none is set. */
 int GetUserDefaultLocaleName(uint16_t *name, int length)
 {
-	const char *vars[] = { "LC_ALL", "LC_MESSAGES", "LANG" };
-	const char *locale = NULL;
-	for (int i = 0; i < 3 && !locale; i++) {
-		const char *value = getenv(vars[i]);
-		if (value && *value)
-			locale = value;
-	}
+	const char *locale = getLocale("LC_MESSAGES");
 	if (!locale)
 		return 0;
 	int n = 0;
@@ -29,6 +36,25 @@ int GetUserDefaultLocaleName(uint16_t *name, int length)
 	}
 	name[n] = 0;
 	return n + 1;
+}
+
+/* The ANSI code page of the character set named after the '.' of LC_ALL, LC_CTYPE or LANG (the
+   first that is set): UTF-8 or utf8 gives 65001, CP<n> or windows-<n> gives n, any other 20127. */
+int GetACP(void)
+{
+	const char *locale = getLocale("LC_CTYPE");
+	const char *dot = locale ? strchr(locale, '.') : NULL;
+	if (!dot)
+		return 20127;
+	char charset[32];
+	snprintf(charset, sizeof charset, "%.*s", (int)strcspn(dot + 1, "@"), dot + 1);
+	if (strcasecmp(charset, "UTF-8") == 0 || strcasecmp(charset, "utf8") == 0)
+		return 65001;
+	const char *number = strncasecmp(charset, "CP", 2) == 0 ? charset + 2
+		: strncasecmp(charset, "windows-", 8) == 0 ? charset + 8 : NULL;
+	char *end = NULL;
+	long page = number && isdigit((unsigned char)*number) ? strtol(number, &end, 10) : 0;
+	return end && *end == 0 ? (int)page : 20127;
 }
 
 static char *trim(char *s)

@@ -37,10 +37,12 @@ namespace CommonResources.Tests
         [Fact]
         public void CommonTextsComeFromTheResxBesideTheAssembly()
         {
-            Assert.Equal("Class {0} not found", Res_CommonResources.Class_0_NotFound);
+            Assert.Equal("Class \"{0}\" not found", Res_CommonResources.Class_0_NotFound);
             Assert.Equal("Exit", CommonConstants.STR_Выход);
-            Assert.Equal("Modules not initialized", Modules.STR_NotInitialized);
-            Assert.Equal("Excluding {0}", PortalConstants.STR_БезУчетаГруппыФильтрации);
+            Assert.Equal("Modules were not initialized", Modules.STR_NotInitialized);
+            Assert.Equal("Excluding \"{0}\"", PortalConstants.STR_БезУчетаГруппыФильтрации);
+            // Placeholders and line breaks of a text survive the reading.
+            Assert.Equal("Error opening diagram D , file d.vsd' (x):\nbroken", string.Format(MSOfficeConstants.STR_ОшибкаОткрытияДиаграммыВозможноФайлДиаграммыПовр, "D", "d.vsd", "x", "broken"));
         }
 
         [Fact]

@@ -86,9 +86,11 @@ namespace CommonResources.Tests
             string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResXResourceManager.STR_ResourcesFolder);
             File.WriteAllText(Path.Combine(resources, "Forms.resx"), "<root><data name=\"Title\"><value>Title:</value></data><data name=\"Hint\"><value>Hint</value></data></root>");
             File.WriteAllText(Path.Combine(resources, "Forms.de.resx"), "<root><data name=\"Title\"><value>Titel:</value></data></root>");
+            // A culture file without a neutral one beside it.
+            File.WriteAllText(Path.Combine(resources, "Extra.de.resx"), "<root><data name=\"Title\"><value>Titel</value></data></root>");
             // The path the library builds, as one name on this file system.
             string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\..\..\..\HtmlServer\HtmlServerAssets\Forms\") + "Card.json";
-            File.WriteAllText(template, "{\n\"title\": \"{Forms#Title}\",\n\"hint\": \"{Forms#Hint}\",\n\"bad\": \"{Forms#Title#X}\"\n}");
+            File.WriteAllText(template, "{\n\"title\": \"{Forms#Title}\",\n\"hint\": \"{Forms#Hint}\",\n\"bad\": \"{Forms#Title#X}\",\n\"extra\": \"{Extra#Hint}\"\n}");
 
             Languages.CurrentUICulture = CultureInfo.GetCultureInfo("de-DE");
             try
@@ -97,6 +99,7 @@ namespace CommonResources.Tests
                 Assert.Equal("Titel", (string)form["title"]);
                 Assert.Equal("Hint", (string)form["hint"]);
                 Assert.Equal("Error", (string)form["bad"]);
+                Assert.Equal("Error", (string)form["extra"]);
                 Assert.Equal(string.Empty, WebComponents.LoadCustomTemplateForm("NoSuchForm"));
             }
             finally

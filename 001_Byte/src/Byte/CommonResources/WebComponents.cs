@@ -128,9 +128,9 @@ namespace Byte.CommonResources
                 {
                     result = "Error";
                     file = Path.Combine(path, ResXResourceManager.STR_ResourcesFolder, resource[0]) + ".resx";
-                    result = ReadResourceFromFile(file, resource[1]);
                     if (!File.Exists(file))
                        continue;
+                    result = ReadResourceFromFile(file, resource[1]);
                     break;
                 }
                 break;

@@ -108,7 +108,7 @@ namespace Byte.ORM
     /// <summary>
     /// Keys with _0_ or _1_ in the name hold format placeholders. The returned text is meant to go
     /// through string.Format with as many arguments as there are placeholders. For example,
-    /// Class_0_NotFound takes one argument, and User_0_WorkingStation_1_Application takes two.
+    /// Class_0_NotFound takes one argument, and User_0_WorkingStation_1_Application takes three.
     /// </summary>
     public const string resx_Class_0_NotFound = "Class_0_NotFound";
     public const string resx_Class_0_ThatHasThe = "Class_0_ThatHasThe";
