@@ -1,8 +1,10 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using Byte.CommonResources;
 using Byte.ORM.Sys;
 using Microsoft.CSharp;
@@ -51,7 +53,20 @@ namespace CommonResources.Tests
         enum Color
         {
             [BSDescription("Color")] Red,
-            Green
+            Green,
+            Rouge = Red
+        }
+
+        // Both readers of a missing key wait in CreateValue until the other has missed it too.
+        class MeetingDictionary : XDictionary<string, List<int>>
+        {
+            public readonly Barrier Meeting = new Barrier(2);
+
+            public override List<int> CreateValue(string key)
+            {
+                Meeting.SignalAndWait(TimeSpan.FromSeconds(10));
+                return base.CreateValue(key);
+            }
         }
 
         [Fact]
@@ -78,6 +93,7 @@ namespace CommonResources.Tests
             Assert.True(red == (EnumHolder<Color>)Color.Red);
             Assert.True(red.Equals(Color.Red));
             Assert.Equal(Color.Red, (Color)red);
+            Assert.Same(red, EnumHolder<Color>.GetItem(Color.Rouge));
 
             var json = new JSONDictionary(2);
             json["a"] = 1;
@@ -94,6 +110,12 @@ namespace CommonResources.Tests
             lists["x"].Add(2);
             Assert.Equal(2, lists["x"].Count);
             Assert.Single(lists);
+
+            var shared = new MeetingDictionary { LockOnAdd = true };
+            var other = Task.Run(() => shared["k"]);
+            List<int> mine = shared["k"];
+            Assert.Same(mine, other.Result);
+            Assert.Single(shared);
 
             Assert.False(SharedStrings.Initialized);
         }

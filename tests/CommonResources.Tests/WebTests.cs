@@ -16,7 +16,8 @@ namespace CommonResources.Tests
     { ""controltype"": ""dxTextBox"", ""id"": ""name"", ""caption"": ""Name"", ""value"": ""Ann"", ""binding"": ""Person.Name"" },
     { ""controltype"": ""dxTextBox"", ""id"": ""city"", ""caption"": ""City"", ""value"": ""Moscow"" },
     { ""controltype"": ""dxDataGrid"", ""id"": ""grid"" },
-    { ""controltype"": ""dxCheckBox"", ""id"": ""flag"" } ] } ] }";
+    { ""controltype"": ""dxCheckBox"", ""id"": ""flag"" } ] },
+  { ""controltype"": ""dxDropDownBox"", ""id"": ""box"", ""Controls"": [ { ""controltype"": ""dxDataGrid"", ""id"": ""list"" } ] } ] }";
 
         [Fact]
         public void PageIsBuiltFromJsonAndSentAsClientJson()
@@ -48,6 +49,17 @@ namespace CommonResources.Tests
             Assert.Equal(new List<string> { "Vera", "Moscow" }, page.GetExitCodesData());
             page.SetValue("city", "Kazan");
             Assert.Equal("Kazan", page.FindWebControlById("city").Value.ToString());
+
+            // A drop-down box whose single child is not a page shows that child.
+            var content = (JObject)((WebDropDownBox)page.FindWebControlById("box")).GetContentForWebControl();
+            Assert.Equal("list", (string)content["id"]);
+
+            // A select box turns the client's integer code back into the enum of its value; a
+            // control may start without a value.
+            page.Add(WebComponents.WebcontrolType.dxSelectBox, "kind", "Kind", WebComponents.WebcontrolType.form, null);
+            page.Add(WebComponents.WebcontrolType.dxTextBox, "note", "Note", null, null);
+            Assert.Equal(WebComponents.WebcontrolType.button, page.FindWebControlById("kind").GetEditValue("5"));
+            Assert.Equal(JTokenType.Null, ((JToken)page.FindWebControlById("note").Value).Type);
         }
 
         [Fact]
@@ -72,8 +84,14 @@ namespace CommonResources.Tests
             Assert.Equal("Diagram", (string)json["data"]["contextType"]);
             Assert.Equal(WebContextMenuItem.ItemKind.ObjectPropertySet, nothing.data.itemKind);
             Assert.Equal("42", nothing.data.paramValue);
+            Guid figure = Guid.NewGuid();
+            var show = new WebContextMenuCombobox("show", "Show", data, figure);
+            Assert.Equal(WebContextMenuItem.ItemKind.FigureMenu, show.data.itemKind);
+            Assert.Equal(figure.ToString(), show.data.paramId);
 
             Assert.True(SVGCache.GetRawSVG("save.svg", out byte[] svg));
+            // A path with a leading separator stays inside the icon folder.
+            Assert.True(SVGCache.GetRawSVG(Path.DirectorySeparatorChar + "save.svg", out svg));
             File.Delete(Path.Combine(folder, "save.svg"));
             Assert.True(SVGCache.GetRawSVG("save.svg", out svg));
             SVGCache.Remove("save.svg");
@@ -90,7 +108,7 @@ namespace CommonResources.Tests
             File.WriteAllText(Path.Combine(resources, "Extra.de.resx"), "<root><data name=\"Title\"><value>Titel</value></data></root>");
             // The path the library builds, as one name on this file system.
             string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\..\..\..\HtmlServer\HtmlServerAssets\Forms\") + "Card.json";
-            File.WriteAllText(template, "{\n\"title\": \"{Forms#Title}\",\n\"hint\": \"{Forms#Hint}\",\n\"bad\": \"{Forms#Title#X}\",\n\"extra\": \"{Extra#Hint}\"\n}");
+            File.WriteAllText(template, "{\n\"both\": \"{Forms#Title} / {Forms#Hint}\",\n\"title\": \"{Forms#Title}\",\n\"hint\": \"{Forms#Hint}\",\n\"bad\": \"{Forms#Title#X}\",\n\"extra\": \"{Extra#Hint}\"\n}");
 
             Languages.CurrentUICulture = CultureInfo.GetCultureInfo("de-DE");
             try
@@ -98,6 +116,7 @@ namespace CommonResources.Tests
                 JObject form = JObject.Parse(WebComponents.LoadCustomTemplateForm("Card"));
                 Assert.Equal("Titel", (string)form["title"]);
                 Assert.Equal("Hint", (string)form["hint"]);
+                Assert.Equal("Titel / Hint", (string)form["both"]);
                 Assert.Equal("Error", (string)form["bad"]);
                 Assert.Equal("Error", (string)form["extra"]);
                 Assert.Equal(string.Empty, WebComponents.LoadCustomTemplateForm("NoSuchForm"));

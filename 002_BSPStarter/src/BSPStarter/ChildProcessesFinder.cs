@@ -14,12 +14,12 @@ namespace BSPStarter
         [StructLayout(LayoutKind.Sequential)]
         private struct PROCESS_BASIC_INFORMATION
         {
-            public int ExitStatus;
-            public int PebBaseAddress;
-            public int AffinityMask;
-            public int BasePriority;
-            public int Pid;
-            public int ParentPid;
+            public IntPtr ExitStatus;
+            public IntPtr PebBaseAddress;
+            public IntPtr AffinityMask;
+            public IntPtr BasePriority;
+            public IntPtr Pid;
+            public IntPtr ParentPid;
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace BSPStarter
             {
             }
 
-            return processInformation.ParentPid;
+            return processInformation.ParentPid.ToInt32();
         }
 
         /// <summary>
@@ -57,11 +57,13 @@ namespace BSPStarter
                     if (FindParentProcessId(process) == parent.Id)
                     {
                         childProcList.Add(process);
+                        continue;
                     }
                 }
                 catch (Exception)
                 {
                 }
+                process.Dispose();
             }
             return childProcList;
         }

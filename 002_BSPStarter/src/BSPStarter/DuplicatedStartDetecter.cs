@@ -25,9 +25,10 @@ namespace BSPStarter
             catch (Exception)
             {
                 // The mutex is created already owned by this thread, so it must be released on
-                // this same thread.
-                mutex = new Mutex(true, sMutexName);  
-                return true;
+                // this same thread. A copy that started at the same moment finds it created and
+                // does not own it.
+                mutex = new Mutex(true, sMutexName, out bool createdNew);
+                return createdNew;
             }
 
             return false;

@@ -41,8 +41,7 @@ namespace Byte.CommonResources
 
 		// Получаем описание значения Enum-а
 		object[] objs = CurrentFields.GetCustomAttributes(typeof(BSDescriptionAttribute), false);
-		// Enum members sharing one value make Add throw, and the type initializer then fails for
-		// this T.
+		// Enum members sharing one value keep the first member's description.
 		T value = (T)CurrentFields.GetValue(null);
 		string descr = String.Empty;
 		if (objs != null && objs.Length > 0)
@@ -61,7 +60,8 @@ namespace Byte.CommonResources
 		}
 
 		// Сохраняем данные для дальнейшей обработки
-		EnumHolder<T>.collection.Add(value, new EnumHolder<T>(value, descr));
+		if (!EnumHolder<T>.collection.ContainsKey(value))
+		  EnumHolder<T>.collection.Add(value, new EnumHolder<T>(value, descr));
 	  }
 	}
 

@@ -35,7 +35,13 @@ namespace Byte.CommonResources
                 return enumerator.MoveNext();
             }
 
-            public void Reset() => ((IEnumerator)enumerator).Reset();
+            public void Reset()
+            {
+                // Reset on the boxed copy, then take the rewound copy back.
+                IEnumerator boxed = enumerator;
+                boxed.Reset();
+                enumerator = (List<(string, object)>.Enumerator)boxed;
+            }
         }
 
         public JSONDictionary(int capacity) : base(capacity)

@@ -55,7 +55,13 @@ namespace Byte.CommonResources
 			public DictionaryEntry Entry => new DictionaryEntry() { Key = Key, Value = Value };
 		public object Current => Entry;
 		public bool MoveNext() => enumerator.MoveNext();
-  public void Reset() => ((IEnumerator)enumerator).Reset();
+  public void Reset()
+  {
+   // Reset on the boxed copy, then take the rewound copy back.
+   IEnumerator boxed = enumerator;
+   boxed.Reset();
+   enumerator = (Dictionary<string, ResXNode>.Enumerator)boxed;
+  }
 	}
 
 

@@ -18,7 +18,7 @@ namespace Byte.CommonResources
 	  svgCache?.Clear();
 	}
 	public static string GetUserIconPath(string iconName) =>
-	  Path.Combine(AppDomain.CurrentDomain.BaseDirectory, UserIconFolderName, iconName);
+	  Path.Combine(AppDomain.CurrentDomain.BaseDirectory, UserIconFolderName, iconName.TrimStart('\\', '/'));
 	/// <summary>
 	/// Get SVG-document as bytes by relative path, e.g. "\bs\business-repro.svg"
 	/// </summary>

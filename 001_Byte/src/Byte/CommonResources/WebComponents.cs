@@ -88,8 +88,8 @@ namespace Byte.CommonResources
             string replaceString = string.Empty;
             string inputString = json;
             // Matches tags such as "{Forms#Title}": resource file base name, '#', then key.
-            // Because .+ is greedy, two tags on one line form a single match.
-            string pattern = "{\\w.+#\\w+}";
+            // .+? is lazy, so two tags on one line are two matches.
+            string pattern = "{\\w.+?#\\w+}";
 
             foreach (Match m in Regex.Matches(inputString, pattern))
             {

@@ -11,7 +11,7 @@ namespace Byte.CommonResources
         public WebContextMenuCombobox(string id, string caption, MenuitemJObject data, Guid paramId, string icon = null, string hint = null, FormDisplayMode? formDisplayMode = FormDisplayMode.Editable)
             : base(id, caption, data, paramId, icon, hint, formDisplayMode)
         {
-            // The Guid overload gives the ObjectProperty kind with paramId.
+            // The Guid overload gives the FigureMenu kind with paramId.
             ControlType = WebcontrolType.webContextMenuCombobox;
         }
     }

@@ -206,7 +206,7 @@ namespace Byte.CommonResources
         protected WebContextMenuItem(string id, string caption, MenuitemJObject data, Guid paramId, string icon = null, string hint = null, FormDisplayMode? formDisplayMode = FormDisplayMode.Editable)
             : this(id, caption, data, icon, hint, formDisplayMode)
         {
-            this.data.itemKind = ItemKind.ObjectProperty;
+            this.data.itemKind = ItemKind.FigureMenu;
             this.data.paramId = paramId.ToString();
         }
 

@@ -17,6 +17,7 @@ namespace Byte.CommonResources
     public class WebControl
     {
         private WebcontrolType? controlType;
+        private Type valueType;
         public bool readOnly;
         public string methodName;
         public object onLoad;
@@ -82,8 +83,8 @@ namespace Byte.CommonResources
         {
             get
             { return Properties["Value".ToLower()]; }
-            // Setting null throws, because JToken.FromObject rejects null.
-            set { Properties["Value".ToLower()] = JToken.FromObject(value); }
+            // The type of the value set is kept for GetEditValue; null is stored as a JSON null.
+            set { valueType = value?.GetType(); Properties["Value".ToLower()] = value == null ? null : JToken.FromObject(value); }
 
         }
 
@@ -167,11 +168,9 @@ namespace Byte.CommonResources
             }
         }
 
-        /// <summary>
-        /// readOnly is accepted but is not stored on the instance.
-        /// </summary>
         public WebControl(WebcontrolType controlType, string id, string caption, object value, string binding, bool readOnly)
         {
+            this.readOnly = readOnly;
             ControlType = controlType;
             Id = id;
             this.caption = caption;
@@ -479,10 +478,10 @@ namespace Byte.CommonResources
             object val = null;
             if (ControlType == WebcontrolType.dxSelectBox)
             {
-                // For a select box, Value must already hold a value of the target enum type, and
-                // stringValue must be its integer code; otherwise Enum.ToObject or int.Parse
+                // For a select box, Value must have been set to a value of the target enum type,
+                // and stringValue must be its integer code; otherwise Enum.ToObject or int.Parse
                 // throws.
-                Type t = Value.GetType();
+                Type t = valueType;
                 int value = int.Parse(stringValue);
                 val = Enum.ToObject(t, value);
             }

@@ -7,11 +7,11 @@ namespace Byte.CommonResources
         public string serverAdres;
         public override object GetContentForWebControl()
         {
-            // Needs a parent page. A single child page is used directly as the content; otherwise
+            // Needs a parent page. A single child control is used directly as the content; otherwise
             // the content is loaded from the template that ContentPath names.
             serverAdres = ParentPage.serverAdres;
             if (Controls.Count == 1)
-                Content = Controls[0] as WebPage;
+                Content = Controls[0];
             else
             {
                 string filepath = WebComponents.LoadCustomTemplateForm(Properties["ContentPath"].ToString());

@@ -42,7 +42,11 @@ namespace Byte.CommonResources
           {
             lock (this)
             {
-              base.Add(key, value);
+              // Another thread may have added the key since the unlocked lookup.
+              if (TryGetValue(key, out TValue added))
+                value = added;
+              else
+                base.Add(key, value);
             }
           } else
               base.Add(key, value);

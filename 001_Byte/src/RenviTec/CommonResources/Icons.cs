@@ -17,6 +17,9 @@ namespace RenviTec.CommonResources
 
         public const Int32 LOAD_LIBRARY_AS_DATAFILE = 0x2;
 
+        [DllImport("kernel32.dll")]
+        private static extern bool FreeLibrary(IntPtr hLibModule);
+
         [DllImport("user32.dll")]
         private static extern IntPtr LoadIcon(IntPtr libHandle, Int32 lpIconName);
 
@@ -225,8 +228,14 @@ namespace RenviTec.CommonResources
                     IntPtr hLib = LoadLibraryEx(dll, IntPtr.Zero, LOAD_LIBRARY_AS_DATAFILE);
                     int errCode = Marshal.GetLastWin32Error();
                     IntPtr hIcon = LoadIcon(hLib, num);
-                    Icon icn = System.Drawing.Icon.FromHandle(hIcon);
-                    return icn.ToBitmap();
+                    // The bitmap is a copy, so the icon and the library are released before it is
+                    // returned.
+                    using (Icon icn = System.Drawing.Icon.FromHandle(hIcon))
+                    {
+                        Image image = icn.ToBitmap();
+                        FreeLibrary(hLib);
+                        return image;
+                    }
                 }
                 catch
                 {
@@ -272,9 +281,9 @@ namespace RenviTec.CommonResources
                 }
                 else
                 {
-                    if (int.TryParse(массив[1], out иконка))
+                    if (int.TryParse(массив[1], out int номер))
                     {
-                        var icon = GetImage(иконка, массив[0]);
+                        var icon = GetImage(номер, массив[0]);
                         if (icon != null)
                         {
                             // The key is not yet in the set at this point, so the index is always
