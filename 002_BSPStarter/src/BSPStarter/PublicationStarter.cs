@@ -42,8 +42,8 @@ namespace BSPStarter
             int counter = 0;
             PublicationDebug.Log(Res_HTML_publication.Sys_StartSearchingForAvailableTcpPort);
             // Waits until both chosen ports are taken, which shows the servers are listening. It
-            // checks once per second and gives up after about 61 seconds, then stops the servers and
-            // exits the whole application.
+            // checks once per second and gives up after about 61 seconds, then stops the servers
+            // and exits the whole application.
             while (availableTcpPortFinder.IsAvailableTcpPort(context, context.ApachePort) || availableTcpPortFinder.IsAvailableTcpPort(context, context.MysqlPort))
             {
                 counter++;

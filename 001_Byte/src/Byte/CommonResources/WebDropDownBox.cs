@@ -7,7 +7,7 @@ namespace Byte.CommonResources
         public string serverAdres;
         public override object GetContentForWebControl()
         {
-            // Needs a parent page. A single child control is used directly as the content; otherwise
+            // Needs a parent page. A single child is used directly as the content; otherwise
             // the content is loaded from the template that ContentPath names.
             serverAdres = ParentPage.serverAdres;
             if (Controls.Count == 1)
