@@ -120,8 +120,8 @@ namespace BSPStarter
 
         private void mi_Help_Click(object sender, EventArgs e)
         {
-            string bugHelpURL = Byte.CommonResources.WikiConstants.GetURL(WikiConstants.ТипСправки.Пользователь, WikiConstants.HelpВерсия, "manual/html", null);
-            Process.Start(bugHelpURL);
+            string helpURL = Byte.CommonResources.WikiConstants.GetURL(WikiConstants.ТипСправки.Пользователь, WikiConstants.HelpВерсия, "manual/html", null);
+            Process.Start(helpURL);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace BSPStarter
             else if (!context.HasAdministrativeRight)
             {
                 Close();
-                publicationStarter.RestartWithAdministratorRitghts(context, экспортноеПриложение, "/share");
+                publicationStarter.RestartWithAdministratorRights(context, экспортноеПриложение, "/share");
             }
             else
             {
@@ -276,7 +276,7 @@ namespace BSPStarter
             else if (!context.HasAdministrativeRight)
             {
                 Close();
-                publicationStarter.RestartWithAdministratorRitghts(context, экспортноеПриложение, "/unshare");
+                publicationStarter.RestartWithAdministratorRights(context, экспортноеПриложение, "/unshare");
             }
             else
             {

@@ -65,16 +65,16 @@ namespace BSPStarter
         /// </summary>
         public void OpenInBrowser(Context context)
         {
-            string str = "http://{0}:{1}";
+            string urlMask = "http://{0}:{1}";
 
             string url = null;
             if (context.IsShared)
             {
-                url = string.Format(str, Environment.MachineName, context.ApachePort);
+                url = string.Format(urlMask, Environment.MachineName, context.ApachePort);
             }
             else
             {
-                url = string.Format(str, "localhost", context.ApachePort);
+                url = string.Format(urlMask, "localhost", context.ApachePort);
             }
 
             Process.Start(url);
@@ -84,7 +84,7 @@ namespace BSPStarter
         /// Servers are stopped and the mutex released before the elevated copy starts, so the new
         /// instance passes the single-instance check.
         /// </summary>
-        public void RestartWithAdministratorRitghts(Context context, string каталог, string args)
+        public void RestartWithAdministratorRights(Context context, string каталог, string args)
         {
             publicationStopper.ClosePublicationProcesses(context);
             duplicatedStartDetecter.ReleaseMutex();

@@ -276,12 +276,12 @@ namespace Byte.CommonResources
         }
         public List<string> GetCities(string regionName)
         {
-            List<string> citis = new List<string>();
+            List<string> cities = new List<string>();
             cityElements = regionElements.Where(x => x.Attribute(STR_Name).Value == regionName).Elements(STR_Cities).Elements(STR_City);
             foreach (var element in cityElements)
-                citis.Add(element.Attribute(STR_Name).Value);
-            citis.Sort();
-            return citis;
+                cities.Add(element.Attribute(STR_Name).Value);
+            cities.Sort();
+            return cities;
         }
         public string GetGeonameID(string countryName, string regionName = null, string cityName = null)
         {

@@ -48,7 +48,7 @@ namespace Byte.CommonResources
 
             // Placeholders {0}, {1} and {2} are MethodName, the page id and this accordion's id,
             // and formId is added to the end for each entry.
-            string method2 = "/API/v1/Command/AppPlatform.ServerForms.ObjectPropertiesWindow.{0}?pageId={1}&accordeonId={2}";
+            string emitMask = "/API/v1/Command/AppPlatform.ServerForms.ObjectPropertiesWindow.{0}?pageId={1}&accordeonId={2}";
 
             // Entries come out in dictionary order, and each key is used as both the method and
             // the formId.
@@ -57,7 +57,7 @@ namespace Byte.CommonResources
                 {
                     title = formDictionary[key],
                     method = key,
-                    emit = string.Format(method2, MethodName, ParentPage.Id, Id) + "&formId=" + key
+                    emit = string.Format(emitMask, MethodName, ParentPage.Id, Id) + "&formId=" + key
                 });
 
             return result;

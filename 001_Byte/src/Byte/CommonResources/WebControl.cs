@@ -357,12 +357,12 @@ namespace Byte.CommonResources
                     // The template folder is found relative to the executable's directory, five
                     // levels up. If no file exists for the type, the control is sent without a
                     // template.
-                    string filepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\..\..\..\HtmlServer\HtmlServerAssets\Controls\");
-                    string filePath1 = filepath + nameOfJsonTemplate + ".json";
+                    string controlTemplatesPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\..\..\..\HtmlServer\HtmlServerAssets\Controls\");
+                    string templatePath = controlTemplatesPath + nameOfJsonTemplate + ".json";
 
-                    if (File.Exists(filePath1))
+                    if (File.Exists(templatePath))
                     {
-                        string json = File.ReadAllText(filePath1, Encoding.Default);
+                        string json = File.ReadAllText(templatePath, Encoding.Default);
                         JObject jObj = JObject.Parse(json);
                         if (jObj.HasValues)
                         {
@@ -464,10 +464,10 @@ namespace Byte.CommonResources
         {
             JObject selectedEntity = JObject.Parse(jsonString);
             // Expects a "value" array with at least one object in it; anything else throws.
-            string myObjPriz = selectedEntity["value"][0].Value<string>("guid");
+            string myObjGuid = selectedEntity["value"][0].Value<string>("guid");
             string myObjName = selectedEntity["value"][0].Value<string>("Name");
 
-            return new { display = myObjName + " " + myObjPriz }; ;
+            return new { display = myObjName + " " + myObjGuid };
         }
         public virtual object GetContentForWebControl()
         {

@@ -14,8 +14,8 @@ namespace Byte.CommonResources
                 Content = Controls[0];
             else
             {
-                string filepath = WebComponents.LoadCustomTemplateForm(Properties["ContentPath"].ToString());
-                Content = Newtonsoft.Json.JsonConvert.DeserializeObject<WebControl>(filepath, new WebControlConwerter());
+                string json = WebComponents.LoadCustomTemplateForm(Properties["ContentPath"].ToString());
+                Content = Newtonsoft.Json.JsonConvert.DeserializeObject<WebControl>(json, new WebControlConwerter());
             }
 
             // Parenting the content links its ParentPage lookups back to this box's page.

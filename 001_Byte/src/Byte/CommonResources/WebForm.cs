@@ -21,7 +21,7 @@ namespace Byte.CommonResources
                  name = "fieldDataChanged"
              };
 
-            var item_ = new
+            var item_resize = new
             {
                 type = "jqevent",
                 target = "window",
@@ -33,7 +33,7 @@ namespace Byte.CommonResources
             // These are written into Properties and copied there, so adding to events later does
             // not change the output.
             events.Add(item_fieldDataChanged);
-            events.Add(item_);
+            events.Add(item_resize);
 
             Properties["events"] = JArray.FromObject(events);
         }
@@ -52,7 +52,7 @@ namespace Byte.CommonResources
                  name = "fieldDataChanged"
              };
 
-            var item_ = new
+            var item_resize = new
             {
                 type = "jqevent",
                 target = "window",
@@ -62,7 +62,7 @@ namespace Byte.CommonResources
             };
 
             events.Add(item_fieldDataChanged);
-            events.Add(item_);
+            events.Add(item_resize);
 
             Id = id;
             this.caption = caption;

@@ -19,9 +19,9 @@ namespace Byte.ORM
         /// </summary>
         static Res_HTML_publication()
         {
-            string resourceManagerType, resourceBaseName;;
-            ResXResourceManager.GetResourceManagerInitArgs(Assembly.GetExecutingAssembly(), out resourceManagerType, out resourceBaseName);;
-            manager = new ResXResourceManager(resourceManagerType, resourceBaseName);;
+            string baseName, resourceDirPath;
+            ResXResourceManager.GetResourceManagerInitArgs(Assembly.GetExecutingAssembly(), out baseName, out resourceDirPath);
+            manager = new ResXResourceManager(baseName, resourceDirPath);
         }
 		
 		/// <summary>
