@@ -89,7 +89,7 @@ namespace BSPStarter
             this.ni.BalloonTipIcon = ToolTipIcon.Info;
             this.ni.BalloonTipTitle = this.Text;
             this.ni.Visible = true;
-            this.ni.Icon = new Icon((Icon)resources.GetObject("HtmlPublication"), new Size(GetSystemMetrics(SM_CXSMICON), GetSystemMetrics(SM_CYSMICON))); ;
+            this.ni.Icon = new Icon((Icon)resources.GetObject("HtmlPublication"), new Size(GetSystemMetrics(SM_CXSMICON), GetSystemMetrics(SM_CYSMICON)));
             // 
             // MainForm
             // 
@@ -137,10 +137,9 @@ namespace BSPStarter
         /// </summary>
         private bool СодержитРусскиеСимволы(string text)
         {
-            string str = text;
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                char c = str[i];
+                char c = text[i];
                 if (c > 127) return true;
             }
             return false;

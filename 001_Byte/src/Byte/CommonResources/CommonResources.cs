@@ -285,7 +285,6 @@ namespace Byte.CommonResources
         }
         public string GetGeonameID(string countryName, string regionName = null, string cityName = null)
         {
-            string result = string.Empty;
             try
             {
                 if (!string.IsNullOrEmpty(cityName))
@@ -296,7 +295,7 @@ namespace Byte.CommonResources
             }
             catch
             {
-                return result;
+                return string.Empty;
             }
         }
     }

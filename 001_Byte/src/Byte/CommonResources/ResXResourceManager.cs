@@ -165,14 +165,12 @@ namespace Byte.CommonResources
 		{
 			object data;
 			var langToReadSeq = Languages.GetLanguagesToReadParamValue();
-			CultureInfo ci = null;
-			// Masks 1, 2 and 4 are tried in turn; the first language whose chain holds the id
-			// wins.
-			for (byte langMask = 1; langMask <= 4; langMask *= 2)
+			// Masks ThreadSpecific, Current and Base are tried in turn; the first language whose
+			// chain holds the id wins.
+			for (byte langMask = Languages.LanguagesToReadParamValue.Min; langMask <= Languages.LanguagesToReadParamValue.Max; langMask *= 2)
 			{
-				var cInfo = Languages.GetLanguageFromReadingSequence(langToReadSeq, langMask);
-				ci = cInfo;
-				if (cInfo != null
+				var ci = Languages.GetLanguageFromReadingSequence(langToReadSeq, langMask);
+				if (ci != null
 							&& manager.GetDataForSpecificCulture(resourceId, ci, out data))
 				{
 					// Throws InvalidCastException if the stored object is not a T.

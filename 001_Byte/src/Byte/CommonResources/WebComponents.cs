@@ -85,13 +85,12 @@ namespace Byte.CommonResources
         private static string ReplaceJSONStringFromResx(string json)
         {
             if (string.IsNullOrEmpty(json)) return json;
-            string replaceString = string.Empty;
-            string inputString = json;
+            string replaceString;
             // Matches tags such as "{Forms#Title}": resource file base name, '#', then key.
             // .+? is lazy, so two tags on one line are two matches.
             string pattern = "{\\w.+?#\\w+}";
 
-            foreach (Match m in Regex.Matches(inputString, pattern))
+            foreach (Match m in Regex.Matches(json, pattern))
             {
                 replaceString = GetStringFromResx(m.ToString());
                 // Trailing colons are stripped, e.g. "Name:" becomes "Name".
@@ -103,10 +102,9 @@ namespace Byte.CommonResources
         }
         private static string GetStringFromResx(string tag)
         {
-            string result=string.Empty;
             // "Error" is what the caller gets for a tag without exactly one '#' or with no file
             // found.
-            result = "Error";
+            string result = "Error";
             string resourceString= tag.TrimStart('{').TrimEnd('}');
 
             string[] resource = resourceString.Split('#');

@@ -242,12 +242,11 @@ namespace Byte.CommonResources
                 return null;
             // A name that contains ".svg" anywhere is used as given.
             iconName = iconName.Contains(".svg") ? iconName : iconName + ".svg";
-            string result = SVGCache.GetUserIconPath(iconName);
+            string iconPath = SVGCache.GetUserIconPath(iconName);
 
-            if (File.Exists(result))
+            if (File.Exists(iconPath))
             {
-                string svgContent = File.ReadAllText(result, System.Text.Encoding.Default);
-                return svgContent.ToString();
+                return File.ReadAllText(iconPath, System.Text.Encoding.Default);
             }
 
             return String.Empty;

@@ -327,7 +327,7 @@ namespace Byte.CommonResources
         {
             foreach (JProperty p in JObject.Properties())
             {
-                string key = p.Name.ToString();
+                string key = p.Name;
                 if (!Properties.ContainsKey(key))
                 {
                     Properties.Add(p);
@@ -481,9 +481,8 @@ namespace Byte.CommonResources
                 // For a select box, Value must have been set to a value of the target enum type,
                 // and stringValue must be its integer code; otherwise Enum.ToObject or int.Parse
                 // throws.
-                Type t = valueType;
                 int value = int.Parse(stringValue);
-                val = Enum.ToObject(t, value);
+                val = Enum.ToObject(valueType, value);
             }
             else
                 val = stringValue;

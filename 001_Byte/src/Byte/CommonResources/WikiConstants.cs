@@ -74,7 +74,7 @@ namespace Byte.CommonResources
       if (culture == null)
         culture = Languages.CurrentUICulture;
 
-      for (CultureInfo info = culture; !object.ReferenceEquals(info, CultureInfo.InvariantCulture); info = (info.Parent))
+      for (CultureInfo info = culture; !object.ReferenceEquals(info, CultureInfo.InvariantCulture); info = info.Parent)
       {
         // Neutral names can still contain a hyphen, as with script variants, and those are
         // skipped.

@@ -78,8 +78,7 @@ namespace Byte.ORM
       // They are not checked here, so any validation is left to the manager.
       ResXResourceManager.GetResourceManagerInitArgs(
         System.Reflection.Assembly.GetExecutingAssembly(), out baseName, out resourceDirPath);
-      ResXResourceManager result = new ResXResourceManager(baseName, resourceDirPath);
-      return result;
+      return new ResXResourceManager(baseName, resourceDirPath);
     }
 
     /// <summary>
