@@ -24,8 +24,8 @@ namespace Byte.CommonResources
             {
                 Add(new WebContextMenuSeparator());
                 object caption = CommonConstants.STR_Очистить;
-                // The "9" fills the serverMethod overload, so this button is an ExecuteAction
-                // item.
+                // caption is typed object, so the paramValue overload is taken: an
+                // ObjectPropertySet item whose value is the caption, with "9" as its icon name.
                 Add(new WebContextMenuButton(Guid.NewGuid().ToString(), caption.ToString(), data, caption, "9"));
             }
             clearButtonAdded = true;
