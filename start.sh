@@ -16,8 +16,8 @@ if [ -z "${PUBLICATION:-}" ] && [ "$(id -u)" = 0 ] && ! runuser -u www-data -- t
     publication=/var/tmp/html-publication
 fi
 make -s -C "$repo/stubs/native"
-dotnet build "$repo/002_BSPStarter/HTML-publication.csproj" -nologo -v q
-sh "$repo/stubs/publication/layout.sh" "$publication" "$repo/002_BSPStarter/bin/Debug/net48"
+dotnet build "$repo/BSPStarter/HTML-publication.csproj" -nologo -v q
+sh "$repo/stubs/publication/layout.sh" "$publication" "$repo/BSPStarter/bin/Debug/net48"
 cd "$publication"
 export LD_LIBRARY_PATH="$repo/stubs/native${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 # On the given display, or on a new Xvfb one; trayer is the tray that shows the icon, started
