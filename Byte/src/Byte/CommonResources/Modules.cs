@@ -73,10 +73,10 @@ namespace Byte.CommonResources
 
 		public static string [] GetProgramAssemblies(string exe, string assemblySuffix)
 		{
-            string getExePath = Path.GetDirectoryName(exe);
+            string exeDirectory = Path.GetDirectoryName(exe);
 			// Searches only the folder that holds exe, not its subfolders. The pattern for
 			// ".Server" is "*.Server.dll".
-			return Directory.GetFiles(getExePath, "*" + assemblySuffix + ".dll");
+			return Directory.GetFiles(exeDirectory, "*" + assemblySuffix + ".dll");
 		}
 
         public static string GetServerAssemblyName(string moduleName) => moduleName + ".Server";
